@@ -77,8 +77,9 @@ public class MyDiagWin : Window
       }
       if (lastParent != null)
       {
-        // Only attach a non-Window root; AddChild makes it this dialog's content.
-        if (!(lastParent is Window)) // when != window then 
+        // Only attach a non-Window root with no visual parent yet (the template's root already has this
+        // dialog as one); AddChild makes it this dialog's content.
+        if (!(lastParent is Window) && System.Windows.Media.VisualTreeHelper.GetParent(lastParent) == null) // when != window then 
         {
           this.AddChild(lastParent);
         }

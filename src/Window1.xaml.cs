@@ -25,7 +25,7 @@ namespace WpfApplication2
     {
       get
       {
-        return null;
+        return base.LogicalChildren;
       }
     }
 

@@ -45,7 +45,7 @@ namespace WpfApplication2.Tests
         .Single(b => (string)b.Attribute(X + "Name") == "PART_btnCancel");
       Assert.Equal("True", (string)cancel.Attribute("IsCancel"));
       Assert.Single(template.Descendants(Wpf + "Button"), b => (string)b.Attribute(X + "Name") == "PART_btnOk");
-      // OnApplyTemplate makes the template's root the dialog's content; a ContentPresenter would throw.
+      // The dialog sets no content of its own, so its template shows only the parts.
       Assert.Empty(template.Descendants(Wpf + "ContentPresenter"));
     }
   }
