@@ -13,20 +13,20 @@ public class MyDiagWin : Window
   public MyDiagWin() : this(true)
   {
   }
-  bool B = true;
-  public MyDiagWin(bool b1)
+  bool UseStyle = true;
+  public MyDiagWin(bool useStyle)
   {
-    B = b1;
-    if (b1)
+    UseStyle = useStyle;
+    if (useStyle)
     {
-      ResDir = new ResourceDictionary();
+      ResDict = new ResourceDictionary();
       // This yields a relative pack path such as "/AssemblyName;component/Dictionary1.xaml",
       // resolved against this dialog's own assembly.
-      ResDir.Source = BuildUri("Dictionary1.xaml");
+      ResDict.Source = BuildUri("Dictionary1.xaml");
       // Apply the style only when the key exists; otherwise the dialog keeps its default look.
-      if (ResDir != null && ResDir.Contains("baseEntitySelectionWindowStyle"))
+      if (ResDict != null && ResDict.Contains("baseEntitySelectionWindowStyle"))
       {
-        this.Style = ResDir["baseEntitySelectionWindowStyle"] as Style;
+        this.Style = ResDict["baseEntitySelectionWindowStyle"] as Style;
       }
     }
     this.Background = System.Windows.Media.Brushes.White;
@@ -35,7 +35,7 @@ public class MyDiagWin : Window
 
     this.Loaded += new RoutedEventHandler(MyDiagWin_Loaded);
   }
-  private ResourceDictionary ResDir;
+  private ResourceDictionary ResDict;
 
   void MyDiagWin_Loaded(object sender, RoutedEventArgs e)
   {
