@@ -52,8 +52,7 @@ public class MyDiagWin : Window
     {
       string assName = this.GetType().Assembly.GetName().Name;
       string uriString = "/" + assName + ";component/" + path;
-      Uri uri = new Uri(uriString, System.UriKind.Relative);
-      return (uri);
+      return new Uri(uriString, System.UriKind.Relative);
     }
     catch (Exception exc)
     {
